@@ -1,0 +1,25 @@
+namespace iTunesFastForward.Forms
+{
+	/// <summary>
+	/// Values match the Win32 ShowWindow command codes.
+	/// </summary>
+	internal enum WindowShowStyle : uint
+	{
+		Hide = 0,
+		ShowNormal = 1,
+		ShowMinimized = 2,
+		ShowMaximized = 3,
+		/// <summary>
+		/// Same value as ShowMaximized.
+		/// </summary>
+		Maximize = 3,
+		ShowNormalNoActivate = 4,
+		Show = 5,
+		Minimize = 6,
+		ShowMinNoActivate = 7,
+		ShowNoActivate = 8,
+		Restore = 9,
+		ShowDefault = 10,
+		ForceMinimized = 11,
+	}
+}
