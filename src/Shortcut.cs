@@ -157,10 +157,9 @@ namespace iTunesFastForward
             int nMsg = m.Msg;
             if (nMsg == WM_HOTKEY)
             {
-                // Every registered shortcut sees each WM_HOTKEY, and here only the window handle
-                // is compared, not the hotkey id in WParam, so shortcuts sharing a handle all
-                // fire.
-                if (this.Handle == m.HWnd)
+                // Every registered shortcut sees each WM_HOTKEY, so both the window handle and
+                // the hotkey id in WParam are compared, and only the shortcut pressed fires.
+                if (this.Handle == m.HWnd && (int)m.WParam.ToInt64() == this.HotKeyID)
                 {
                     OnKeyPressed();
                     // Returning true consumes the message so it is not dispatched further.

@@ -52,6 +52,24 @@ namespace iTunesFastForward
         
 
         iTunesApp app = null;
+
+        private iTunesActions()
+        {
+            app = new iTunesAppClass();
+            app.OnPlayerPlayEvent += app_OnPlayerPlayEvent;
+            app.OnCOMCallsEnabledEvent += app_OnCOMCallsEnabledEvent;
+            app.OnCOMCallsDisabledEvent += app_OnCOMCallsDisabledEvent;
+            app.OnAboutToPromptUserToQuitEvent += app_OnAboutToPromptUserToQuitEvent;
+        }
+
+        public void Dispose()
+        {
+            app.OnPlayerPlayEvent -= app_OnPlayerPlayEvent;
+            app.OnCOMCallsEnabledEvent -= app_OnCOMCallsEnabledEvent;
+            app.OnCOMCallsDisabledEvent -= app_OnCOMCallsDisabledEvent;
+            app.OnAboutToPromptUserToQuitEvent -= app_OnAboutToPromptUserToQuitEvent;
+            app = null;
+        }
         
         public IITTrack PlayingTrack
         {

@@ -10,8 +10,8 @@ namespace iTunesFastForward.Genpuid
 		public Artist Artist { get; set; }
 		public string Title { get; set; }
 		public int Duration { get; set; }
-		public List<TrackRelease> Releases { get; set; }
-		public TrackRelease SelectedTrackRelease { get; set; }
+		public List<Release> Releases { get; set; }
+		public Release SelectedTrackRelease { get; set; }
 	}
 
 	/// <summary>

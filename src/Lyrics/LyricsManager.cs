@@ -166,17 +166,17 @@ namespace iTunesFastForward.Lyrics
                 try
                 {
                     // The folders are deleted from the innermost outwards, and only when they are
-                    // empty and are not the configured root itself. The two checks keep the root
-                    // folder and any sibling lyrics in place.
+                    // empty (no files and no folders) and are not the configured root itself. The
+                    // two checks keep the root folder and any sibling lyrics in place.
                     if (Directory.Exists(lyricsFiles[0]))
                     {
                         if (Directory.Exists(lyricsFiles[1]))
                         {
                             File.Delete(lyricsFiles[2]);
-                            if (lyricsDI.FullName != new FileInfo(lyricsFiles[1]).FullName && Directory.GetFiles(lyricsFiles[1]).Length == 0)
+                            if (lyricsDI.FullName != new FileInfo(lyricsFiles[1]).FullName && Directory.GetFileSystemEntries(lyricsFiles[1]).Length == 0)
                                 Directory.Delete(lyricsFiles[1], true);
                         }
-                        if (lyricsDI.FullName != new FileInfo(lyricsFiles[0]).FullName && Directory.GetFiles(lyricsFiles[0]).Length == 0)
+                        if (lyricsDI.FullName != new FileInfo(lyricsFiles[0]).FullName && Directory.GetFileSystemEntries(lyricsFiles[0]).Length == 0)
                             Directory.Delete(lyricsFiles[0], true);
                     }
                 }
@@ -413,11 +413,10 @@ namespace iTunesFastForward.Lyrics
         private string[] GetLyricsFilePathes(IITTrack track)
         {
             // The layout is root\artist\album\name.txt. A null artist or album falls back to the
-            // root, and a null name gives a bare "Unknown.txt" path that is relative to the
-            // working directory.
+            // root, and a null name gives "Unknown.txt" in the album folder.
             string artistFolder = track.Artist == null ? SaveToFilesPath : Path.Combine(SaveToFilesPath, EncodePath(track.Artist));
             string lyricsFolder = track.Album == null ? SaveToFilesPath : Path.Combine(artistFolder, EncodePath(track.Album));
-            string lyricsFile = track.Name == null ? "Unknown.txt" : Path.Combine(lyricsFolder, EncodeFileName(track.Name) + ".txt");
+            string lyricsFile = track.Name == null ? Path.Combine(lyricsFolder, "Unknown.txt") : Path.Combine(lyricsFolder, EncodeFileName(track.Name) + ".txt");
 
             return new string[] { artistFolder, lyricsFolder, lyricsFile };
         }
