@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Net;
 
 namespace iTunesFastForward
@@ -63,9 +64,15 @@ namespace iTunesFastForward
         /// <param name="url">The URL of the image to load.</param>
         private Image GetImageFromUrl(string url)
         {
-            // Any failed request or unreadable image data throws from here to the caller; the
-            // response and its stream are not closed after decoding.
-            return Image.FromStream(WebRequest.Create(url).GetResponse().GetResponseStream());
+            // Any failed request or unreadable image data throws from here to the caller. The
+            // image keeps a copy of the data, so the response is closed and its connection is
+            // free for the next image.
+            using (WebResponse response = WebRequest.Create(url).GetResponse())
+            {
+                MemoryStream data = new MemoryStream();
+                response.GetResponseStream().CopyTo(data);
+                return Image.FromStream(data);
+            }
         }
     }
 }
