@@ -119,8 +119,8 @@ namespace WebServices
         {
             var request = call.Descendants().First(e => e.Name.LocalName == "Request");
             string index = (string)request.Elements().FirstOrDefault(e => e.Name.LocalName == "SearchIndex");
-            string keywords = (string)request.Elements().FirstOrDefault(e => e.Name.LocalName == "Keywords") ?? "";
-            var albums = catalogue.Elements("album").Where(a => index == "Music" && keywords.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).All(k =>
+            string[] keywords = ((string)request.Elements().FirstOrDefault(e => e.Name.LocalName == "Keywords") ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var albums = catalogue.Elements("album").Where(a => index == "Music" && keywords.All(k =>
                 (string.Join(" ", a.Elements("artist").Select(x => x.Value)) + " " + (string)a.Attribute("title"))
                     .IndexOf(k, StringComparison.OrdinalIgnoreCase) >= 0));
             return new XElement(Ecs + "ItemSearchResponse",
