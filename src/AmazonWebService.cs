@@ -25,7 +25,17 @@ namespace iTunesFastForward
             isr.SearchIndex = "Music";
             isr.Keywords = keywords;
             amzSearch.Request = new Amazon.ItemSearchRequest[] { isr };
-            var isResponse = pt.ItemSearch(amzSearch);
+            Amazon.ItemSearchResponse isResponse;
+            try
+            {
+                isResponse = pt.ItemSearch(amzSearch);
+            }
+            finally
+            {
+                // The answer is read whole, so the client is let go here, whether or not the search
+                // threw; Abort, unlike Close, does not throw on a faulted channel.
+                pt.Abort();
+            }
             foreach (var items in isResponse.Items)
             {
                 // A response group without items returns null, not an empty list, so callers must

@@ -26,7 +26,7 @@ namespace iTunesFastForward
         static extern bool UnregisterHotKey(IntPtr hwnd, int id);
         /// <summary>
         /// Used to register a unique atom integer during a hotkey registration. </summary>
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         private static extern short GlobalAddAtom(string lpString);
         /// <summary>
         /// Used to free up the atom integer we got from GlobalAddItem. </summary>

@@ -41,13 +41,13 @@ namespace iTunesFastForward {
                     System.IO.Stream PostData = httpWebRequest.GetRequestStream();
                     PostData.Write( buffer, 0, buffer.Length );
                     PostData.Close();
-                    System.Net.WebResponse webResponse = httpWebRequest.GetResponse();
-                    System.IO.Stream responseStream = webResponse.GetResponseStream();
-                    System.IO.StreamReader responseReader = new System.IO.StreamReader( responseStream );
-                    string responseString = responseReader.ReadToEnd();
-                    responseReader.Dispose();
-                    responseStream.Dispose();
-                    return responseString;
+                    // The response, its stream and the reader are released even when reading fails.
+                    using( System.Net.WebResponse webResponse = httpWebRequest.GetResponse() )
+                    using( System.IO.Stream responseStream = webResponse.GetResponseStream() )
+                    using( System.IO.StreamReader responseReader = new System.IO.StreamReader( responseStream ) ) {
+                        string responseString = responseReader.ReadToEnd();
+                        return responseString;
+                    }
                 } catch( System.Net.WebException ) {
                     return null;
                 }

@@ -31,8 +31,14 @@ namespace iTunesFastForward
 		public iTFFSettings()
 		{
 			// Upgrade runs before the change handler is attached, so values it brings in do not go
-			// through settings_PropertyChanged.
-			this.Upgrade();
+			// through settings_PropertyChanged. It runs once, on this version's first start, so
+			// later starts keep the user's changes instead of the earlier version's values.
+			if (this.UpgradeRequired)
+			{
+				this.Upgrade();
+				this.UpgradeRequired = false;
+				this.Save();
+			}
 			PropertyChanged += new PropertyChangedEventHandler(settings_PropertyChanged);
 		}
 
@@ -42,6 +48,17 @@ namespace iTunesFastForward
 		void settings_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
 			this.Save();
+		}
+
+		/// <summary>
+		/// True in a new version's settings until the earlier version's values are brought in.
+		/// </summary>
+		[UserScopedSetting()]
+		[DefaultSettingValue("true")]
+		public bool UpgradeRequired
+		{
+			get { return (bool)this["UpgradeRequired"]; }
+			set { this["UpgradeRequired"] = value; }
 		}
 
 		#region Playlist Copier

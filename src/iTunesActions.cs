@@ -344,10 +344,10 @@ namespace iTunesFastForward
                     {
                         foreach (IITPlaylist list in source.Playlists)
                         {
-                            // The outer loops only check that the first library source has a
-                            // playlist named "Music". The tracks are then taken from
-                            // LibraryPlaylist, not from that playlist.
-                            if (list.Name == "Music")
+                            // The outer loops only check that the first library source has its
+                            // library playlist, whatever its name. The tracks are then taken from
+                            // LibraryPlaylist.
+                            if (list.Kind == ITPlaylistKind.ITPlaylistKindLibrary)
                             {
                                 foreach (IITTrack track in app.LibraryPlaylist.Tracks)
                                 {

@@ -12,6 +12,8 @@ namespace iTunesFastForward
         private m3uCreator creator;
         private Dictionary<string, IITPlaylist> playlists;
         private List<IITPlaylist> selectedPlaylists;
+        private bool replacePath;
+        private string replacedPath, replacementPath;
 
         #region Properties
         public string SelectedPath
@@ -188,7 +190,11 @@ namespace iTunesFastForward
             this.exportButton.Text = "Exporting...";
             this.exporProgressBar.Visible = true;
             this.playlistsCheckedListBox.Enabled = false;
-            // The checked playlists are copied on the UI thread before the worker starts.
+            // The checked playlists and the path replacement are copied on the UI thread before the
+            // worker starts, so the worker reads no control.
+            replacePath = replaceCheckBox.Checked;
+            replacedPath = itunesPathTextBox.Text;
+            replacementPath = replacementStringTextBox.Text;
             selectedPlaylists = new List<IITPlaylist>();
             foreach (var item in this.playlistsCheckedListBox.CheckedItems)
             {
@@ -209,15 +215,15 @@ namespace iTunesFastForward
                     {
                         var fileTrack = track as IITFileOrCDTrack;
                         string location;
-                        if (replaceCheckBox.Checked)
+                        if (replacePath)
                         {
                             // Strips the library root from the track path, then drops the
                             // separator left behind. For example, C:\Music\iTunes\a\b.mp3 with
                             // root C:\Music\iTunes and replacement \ gives \a\b.mp3. The first
                             // character is removed whether or not the root was found, so this
                             // expects every track to lie under the root.
-                            location = replacementStringTextBox.Text 
-                                + fileTrack.Location.Replace(itunesPathTextBox.Text, String.Empty).Remove(0,1);
+                            location = replacementPath 
+                                + fileTrack.Location.Replace(replacedPath, String.Empty).Remove(0,1);
                         }
                         else
                         {
@@ -235,6 +241,9 @@ namespace iTunesFastForward
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A playlist that could not be written stops the export, and the user is told why.
+            if (e.Error != null)
+                Utils.ShowErrorMessage(e.Error.Message, "");
             this.exportButton.Enabled = true;
             this.exportButton.Text = "Export!";
             this.playlistsCheckedListBox.Enabled = true;
@@ -281,15 +290,17 @@ namespace iTunesFastForward
             for (int i = 0; i < this.playlistsCheckedListBox.Items.Count; i++)
                 this.playlistsCheckedListBox.SetItemChecked(i, true);
             this.playlistsCheckedListBox.EndUpdate();
+            playlistsCheckedListBox_MouseUp(sender, null);
         }
         private void unSelectALLbutton_Click(object sender, EventArgs e)
         {
             PlaylistsUnCheckAll();
+            playlistsCheckedListBox_MouseUp(sender, null);
         }
 
         /// <summary>
-        /// Keys are swallowed so checks change only by mouse. MouseUp is the only place that saves
-        /// the checked set.
+        /// Keys are swallowed so checks change only by mouse. MouseUp saves the checked set, for a
+        /// click on the list and for Select All and Unselect All.
         /// </summary>
         private void playlistsCheckedListBox_KeyDown(object sender, KeyEventArgs e)
         {

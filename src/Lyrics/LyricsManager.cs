@@ -252,6 +252,9 @@ namespace iTunesFastForward.Lyrics
                         // encoded.
                         string searchLink = p.EncodedUrl.Replace("{a}", HttpUtility.UrlEncode(ApplyReplacements(p, track.Artist))).Replace("{n}", HttpUtility.UrlEncode(ApplyReplacements(p, track.Name)));
                         string resp = Utils.SubmitRequestAndGetResponse(searchLink, null, false);
+                        // A search page that could not be had is no result, as a lyrics page is.
+                        if (resp == null)
+                            return null;
                         Match found = p.FirstLinkOnSearchPageRegex.Match(resp);
                         // The search page must supply a named "url" group. With no match the
                         // provider gives up, and no lyrics page is requested.
@@ -405,9 +408,8 @@ namespace iTunesFastForward.Lyrics
             if (!Directory.Exists(lyricsFolder)) Directory.CreateDirectory(lyricsFolder);
             // Any existing file is replaced rather than appended to.
             File.Delete(lyricsFile); // replace file if exists
-            StreamWriter sw = File.CreateText(lyricsFile);
-            sw.Write(lyrics);
-            sw.Close();
+            using (StreamWriter sw = File.CreateText(lyricsFile))
+                sw.Write(lyrics);
         }
 
         private string[] GetLyricsFilePathes(IITTrack track)

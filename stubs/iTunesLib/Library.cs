@@ -117,6 +117,10 @@ namespace iTunesLib
         public Playlist(Library library) { Library = library; }
 
         public string Name { get; set; }
+        public ITPlaylistKind Kind
+        {
+            get { return this == Library.Master ? ITPlaylistKind.ITPlaylistKindLibrary : ITPlaylistKind.ITPlaylistKindUser; }
+        }
         public bool Shuffle { get; set; }
         public ITCollection<IITTrack> Tracks
         {

@@ -12,6 +12,7 @@ namespace iTunesLib
     public enum ITPlayerState { ITPlayerStateStopped, ITPlayerStatePlaying }
     public enum ITTrackKind { ITTrackKindFile, ITTrackKindURL }
     public enum ITSourceKind { ITSourceKindLibrary }
+    public enum ITPlaylistKind { ITPlaylistKindLibrary, ITPlaylistKindUser }
     public enum ITCOMDisabledReason { ITCOMDisabledReasonDialog }
 
     public interface iTunesApp
@@ -60,6 +61,7 @@ namespace iTunesLib
     public interface IITPlaylist
     {
         string Name { get; }
+        ITPlaylistKind Kind { get; }
         ITCollection<IITTrack> Tracks { get; }
         bool Shuffle { get; set; }
     }

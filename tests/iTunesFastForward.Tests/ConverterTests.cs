@@ -99,14 +99,17 @@ namespace iTunesFastForward.Tests
         }
 
         [Fact]
-        public void ExportWithNoPlaylistOrNoFolderSaysSoAndWritesNothing()
+        public void ExportWithNoPlaylistOrNoFolderOrAFailedWriteSaysSo()
         {
             form.SelectedPlaylists = new string[0];
             Assert.Contains("Please select at least one playlist.", Export());
             Assert.Empty(Directory.GetFiles(output));
 
             form.SelectedPlaylists = new[] { "Evening" };
-            Directory.Delete(output);
+            Directory.CreateDirectory(Path.Combine(output, "Evening.m3u"));
+            Assert.Contains("Evening.m3u", Export());
+
+            Directory.Delete(output, true);
             Assert.Contains("Please first select a folder.", Export());
             Assert.False(Directory.Exists(output));
         }

@@ -14,6 +14,8 @@ namespace iTunesFastForward.Tests
     {
         const string Page = "<![CDATA[<h1>(?<artist>.*?) - (?<song>.*?)</h1><pre>(?<lyrics>.*?)</pre>]]>";
         const string Providers = @"<providers>
+  <provider><name>Gone</name><encodedUrl><url>http://127.0.0.1:8643/gone?q={a}+{n}</url></encodedUrl>
+    <regex><firstLinkOnSearchPage><![CDATA[<a href=""(?<url>.*?)"">]]></firstLinkOnSearchPage><resultsOnLyricsPage>" + Page + @"</resultsOnLyricsPage></regex></provider>
   <provider><name>Empty</name><encodedUrl><url>http://127.0.0.1:8643/empty/{a}/{n}</url></encodedUrl><regex><resultsOnLyricsPage>" + Page + @"</resultsOnLyricsPage></regex></provider>
   <provider><name>Search</name><url>http://127.0.0.1:8643</url>
     <encodedUrl><url>http://127.0.0.1:8643/search?q={a}+{n}</url><appendSearchSuggestionUrl>true</appendSearchSuggestionUrl></encodedUrl>
@@ -36,11 +38,11 @@ namespace iTunesFastForward.Tests
             string folder = Environment.CurrentDirectory;
             Environment.CurrentDirectory = root;
             manager = new LyricsManager { SaveToTags = true, SaveToFiles = true, SaveToFilesPath = root };
-            Assert.Equal(5, manager.Providers.Count);
+            Assert.Equal(6, manager.Providers.Count);
             Environment.CurrentDirectory = folder;
         }
 
-        /// <summary>The lyrics sites: a search page linking to lyrics pages, pages reached directly, "feeling lucky".</summary>
+        /// <summary>The lyrics sites: a search page linking to lyrics pages, pages reached directly, "feeling lucky"; any other page is missing.</summary>
         static HttpListener Serve()
         {
             var listener = new HttpListener();

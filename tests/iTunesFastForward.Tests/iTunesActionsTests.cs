@@ -163,6 +163,11 @@ namespace iTunesFastForward.Tests
             List<IITFileOrCDTrack> without = actions.GetSongsWithoutLyrics(manager);
             Assert.DoesNotContain("Slow River", without.Select(t => t.Name));
             Assert.Contains("Window Seat", without.Select(t => t.Name));
+            // A library whose music playlist has another name, as in another language.
+            IITPlaylist music = actions.GetPlaylists().First(p => p.Name == "Music");
+            music.GetType().GetProperty("Name").SetValue(music, "Musik");
+            try { Assert.Equal(without.Count, actions.GetSongsWithoutLyrics(manager).Count); }
+            finally { music.GetType().GetProperty("Name").SetValue(music, "Music"); }
 
             actions.DeleteAllLyrics(manager);
             Assert.Equal(5, actions.GetSongsWithoutLyrics(manager).Count);
