@@ -236,7 +236,7 @@ namespace iTunesFastForward
                 // The count is incremented before dividing, so the bar ends at 100. With 3
                 // playlists the steps are 33, 66 and 100. The raw count goes in UserState for the
                 // "n of m" text.
-                this.backgroundWorker1.ReportProgress((int)(((float)(++i) / (float)selectedPlaylists.Count) * (float)(100.0)), i);
+                this.backgroundWorker1.ReportProgress((int)((float)++i / selectedPlaylists.Count * 100), i);
             }
         }
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
