@@ -81,7 +81,7 @@ namespace iTunesFastForward
                     // track.
                     return app.CurrentTrack;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -373,7 +373,7 @@ namespace iTunesFastForward
                     }
                 }
             }
-            catch (System.Runtime.InteropServices.COMException e)
+            catch (COMException)
             {
                 // A COM error outside the per-track check returns null rather than a partial list,
                 // so callers must tell null apart from empty.
@@ -388,12 +388,10 @@ namespace iTunesFastForward
         /// <param name="l">Lyricsmanager to use</param>
         public void DeleteAllLyrics(LyricsManager l)
         {
-            int i = 0;
             foreach (IITTrack track in app.LibraryPlaylist.Tracks)
             {
                 // Every library track is passed, whatever its kind.
                 l.RemoveLyrics(track);
-                i++;
             }
         }
 
@@ -439,7 +437,7 @@ namespace iTunesFastForward
             // item is always at 1.
             for (int i = pl.Tracks.Count, j = 0; j < i; j++)
             {
-                (pl.Tracks)[1].Delete();
+                pl.Tracks[1].Delete();
             }
         }
 
