@@ -45,8 +45,7 @@ namespace iTunesFastForward {
                     using( System.Net.WebResponse webResponse = httpWebRequest.GetResponse() )
                     using( System.IO.Stream responseStream = webResponse.GetResponseStream() )
                     using( System.IO.StreamReader responseReader = new System.IO.StreamReader( responseStream ) ) {
-                        string responseString = responseReader.ReadToEnd();
-                        return responseString;
+                        return responseReader.ReadToEnd();
                     }
                 } catch( System.Net.WebException ) {
                     return null;

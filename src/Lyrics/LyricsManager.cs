@@ -54,7 +54,7 @@ namespace iTunesFastForward.Lyrics
         {
             try
             {
-                XDocument xDoc = System.Xml.Linq.XDocument.Load("LyricsProviders.xml");
+                XDocument xDoc = XDocument.Load("LyricsProviders.xml");
 
                 var providers = from p in xDoc.Element("providers").Elements("provider")
                                 select new LyricsProvider
@@ -123,12 +123,12 @@ namespace iTunesFastForward.Lyrics
             // Tags are written only when the track is file or CD backed and COM calls are enabled.
             // Without force, a track that already has lyrics is left untouched.
             if (SaveToTags && !iTunesActions.Instance.COMCallDisabled && iTunesFileOrCDTrack != null)
-                if ((force) || ((!force) && (string.IsNullOrEmpty(iTunesFileOrCDTrack.Lyrics))))
+                if (force || string.IsNullOrEmpty(iTunesFileOrCDTrack.Lyrics))
                     SaveLyricsToTrack(iTunesFileOrCDTrack, lyrics);
             // File errors are swallowed, so a failed file write never stops the tag write that
             // happened above.
             if (SaveToFiles && Directory.Exists(SaveToFilesPath))
-                if ((force) || ((!force) && (!LyricsFileExists(track))))
+                if (force || !LyricsFileExists(track))
                     try
                     {
                         SaveLyricsToFile(track, lyrics);
@@ -196,12 +196,12 @@ namespace iTunesFastForward.Lyrics
         public LyricsDesignation DownloadAndSaveLyrics(IITTrack track, bool force, LyricsProvider p)
         {
             LyricsDesignation lyricsDesignation = null;
-            if ((!force))
+            if (!force)
             {
                 // Without force, a fetch happens only when some enabled target still lacks lyrics.
                 // Otherwise the stored lyrics are returned, and SaveLyrics below will not
                 // overwrite them.
-                if (((SaveToTags) && (track is IITFileOrCDTrack) && (String.IsNullOrEmpty(((IITFileOrCDTrack)track).Lyrics))) || ((SaveToFiles) && (Directory.Exists(SaveToFilesPath)) && (!LyricsFileExists(track))))
+                if ((SaveToTags && track is IITFileOrCDTrack && String.IsNullOrEmpty(((IITFileOrCDTrack)track).Lyrics)) || (SaveToFiles && Directory.Exists(SaveToFilesPath) && !LyricsFileExists(track)))
                     lyricsDesignation = FetchLyrics(track, p);
                 else
                     lyricsDesignation = GetLyrics(track);
@@ -314,8 +314,7 @@ namespace iTunesFastForward.Lyrics
                     // LyricsDesignation.
                     Type type = Type.GetType(p.ClassName);
                     var obj = Activator.CreateInstance(type);
-                    var ld = (LyricsDesignation)type.GetMethod(p.MethodName).Invoke(obj, new object[] { track.Artist, track.Name });
-                    return ld;
+                    return (LyricsDesignation)type.GetMethod(p.MethodName).Invoke(obj, new object[] { track.Artist, track.Name });
                 }
                 else
                     return null;
