@@ -29,7 +29,7 @@ namespace iTunesFastForward
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern short GlobalAddAtom(string lpString);
         /// <summary>
-        /// Used to free up the atom integer we got from GlobalAddItem. </summary>
+        /// Used to free up the atom integer we got from GlobalAddAtom. </summary>
         [DllImport("kernel32.dll")]
         private static extern short GlobalDeleteAtom(short nAtom);
 
@@ -154,8 +154,7 @@ namespace iTunesFastForward
         /// Checks whether a message is a hotkey message for our window. </summary>
         bool IMessageFilter.PreFilterMessage(ref Message m)
         {
-            int nMsg = m.Msg;
-            if (nMsg == WM_HOTKEY)
+            if (m.Msg == WM_HOTKEY)
             {
                 // Every registered shortcut sees each WM_HOTKEY, so both the window handle and
                 // the hotkey id in WParam are compared, and only the shortcut pressed fires.
