@@ -145,12 +145,12 @@ namespace iTunesFastForward
                 // plain array.
                 if (app.SelectedTracks == null)
                     return null;
-                List<IITTrack> names = new List<IITTrack>();
+                List<IITTrack> tracks = new List<IITTrack>();
                 foreach (IITTrack track in app.SelectedTracks)
                 {
-                    names.Add(track);
+                    tracks.Add(track);
                 }
-                return names.ToArray();
+                return tracks.ToArray();
             }
         }
 
